@@ -1,0 +1,6 @@
+public interface IFlagSink
+{
+	void Apply(bool value);
+
+	void Apply(int value);
+}

@@ -1,0 +1,6 @@
+public interface IValueSink
+{
+	void Apply(bool value);
+
+	void Apply(int value);
+}
