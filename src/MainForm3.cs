@@ -14,7 +14,7 @@ public sealed partial class MainForm3 : Form
 	/// Lists are loaded from phrases_en.xml in a Data folder beside the executing assembly.
 	/// </summary>
 	readonly string path = Path.Combine(
-        Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\Data",
+        Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath) + "\\Data",
 		"phrases_en.xml");
 
     private int itemVisibleCount = 0;

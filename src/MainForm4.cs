@@ -14,7 +14,7 @@ public sealed class MainForm4 : Form
     private ShoppingItemGrid myList;
     private MobileShoppingListManagerBeanService mobileShoppingListManagerBeanServiceForm;
     private ShoppingListDataSet dataForm;
-    private readonly string strFilename = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase) + Path.DirectorySeparatorChar, "TouchScrollSample_mod.xml");
+    private readonly string strFilename = Path.Combine(Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath) + Path.DirectorySeparatorChar, "TouchScrollSample_mod.xml");
     private int selectedListId;
     private bool offline;
     private int myListHeight;
@@ -27,8 +27,8 @@ public sealed class MainForm4 : Form
         Rectangle bounds = myList.Bounds;
         myList.LoadXml(strFilename);
         myList.Location = new Point(9, 49);
-        if (DeviceInfo.tw() == DeviceInfo.DisplayMode.WindowsMobile2002 ||
-           DeviceInfo.tw() == DeviceInfo.DisplayMode.WindowsCE)
+        if (DeviceInfo.GetDisplayMode() == DeviceInfo.DisplayMode.WindowsMobile2002 ||
+           DeviceInfo.GetDisplayMode() == DeviceInfo.DisplayMode.WindowsCE)
         {
             myList.Bounds = bounds;
         }
@@ -254,7 +254,7 @@ public sealed class MainForm4 : Form
         this.myList.Location = new System.Drawing.Point(9, 49);
         this.myList.Name = "myList";
         this.myList.NavSensorNavigation = true;
-        this.myList.qy(0);
+        this.myList.SelectedSlot = 0;
         this.myList.ShowScrollbar = false;
         this.myList.Size = new System.Drawing.Size(222, 236);
         this.myList.TabIndex = 32;
@@ -385,12 +385,12 @@ public sealed class MainForm4 : Form
     #region Private Methods
     private void Initialize()
     {
-        pb_ShoplistAppRightTop.Image = this.CurrentAutoScaleDimensions.Height == 96 ? ImageResources.qu() : ImageResources.qv();
-        pb_ShoplistAppTopRight.Image = ImageResources.qq();
-        pb_ShoplistAppLeftMiddle.Image = ImageResources.qr();
-        pb_ShoplistAppTopLeft.Image = ImageResources.qo();
-        pb_ShoplistAppLeftTop.Image = ImageResources.qp();
-        pb_ShoplistAppRightMiddle.Image = this.CurrentAutoScaleDimensions.Height == 96 ? ImageResources.qt() : ImageResources.qs();
+        pb_ShoplistAppRightTop.Image = this.CurrentAutoScaleDimensions.Height == 96 ? ImageResources.BackMarket96() : ImageResources.BackMarket120();
+        pb_ShoplistAppTopRight.Image = ImageResources.FrontMarket();
+        pb_ShoplistAppLeftMiddle.Image = ImageResources.FrontOffice();
+        pb_ShoplistAppTopLeft.Image = ImageResources.TopLeftCorner();
+        pb_ShoplistAppLeftTop.Image = ImageResources.BottomLeftCorner();
+        pb_ShoplistAppRightMiddle.Image = this.CurrentAutoScaleDimensions.Height == 96 ? ImageResources.Save96() : ImageResources.Save120();
 
         mi_SortByName.Text = LocalizedStrings.ResourceString13();
         mi_Exit.Text = LocalizedStrings.ResourceString01();
@@ -427,18 +427,18 @@ public sealed class MainForm4 : Form
     private void Mi_Sync()
     {
         ShoppingListDataSet shoppingListBriefInfoWithUnre = new ShoppingListDataSet();
-        String cachedXml = SettingsStore.adk();
+        String cachedXml = SettingsStore.ReadShoppingList();
         if (cachedXml != string.Empty)
-            shoppingListBriefInfoWithUnre.ey().ReadXml(new System.Xml.XmlTextReader(new System.IO.StringReader(cachedXml)));
-        foreach (ShoppingListDataSet.shoppingListBriefInfoRow cachedList in shoppingListBriefInfoWithUnre.ey())
+            shoppingListBriefInfoWithUnre.ShoppingListBriefInfoData().ReadXml(new System.Xml.XmlTextReader(new System.IO.StringReader(cachedXml)));
+        foreach (ShoppingListDataSet.shoppingListBriefInfoRow cachedList in shoppingListBriefInfoWithUnre.ShoppingListBriefInfoData())
         {
             if (cachedList.id == selectedListId)
             {
-                cachedList.itemCount = dataForm.aim().Rows.Count;
-                cachedList.title = cachedList.name + " (" + dataForm.aim().Rows.Count + " " + "unerledigt" + ")";
+                cachedList.itemCount = dataForm.ShoppingListData().Rows.Count;
+                cachedList.title = cachedList.name + " (" + dataForm.ShoppingListData().Rows.Count + " " + "unerledigt" + ")";
             }
         }
-        SettingsStore.adj(shoppingListBriefInfoWithUnre.GetXml());
+        SettingsStore.WriteShoppingList(shoppingListBriefInfoWithUnre.GetXml());
     }
     private void myList_CellClick(object sender, CellEventArgs e)
     {
@@ -468,9 +468,9 @@ public sealed class MainForm4 : Form
     private void mi_Selected_ShowSelectedItems()
     {
         if (tb_Input.Text != string.Empty)
-            myList.DataSource = dataForm.aim().Select("shoppingListName LIKE '%" + EscapeFilterValue(tb_Input.Text) + "%'");
+            myList.DataSource = dataForm.ShoppingListData().Select("shoppingListName LIKE '%" + EscapeFilterValue(tb_Input.Text) + "%'");
         else
-            myList.DataSource = dataForm.aim();
+            myList.DataSource = dataForm.ShoppingListData();
     }
     private void Form1_Load(object sender, EventArgs e)
     {
@@ -496,7 +496,7 @@ public sealed class MainForm4 : Form
                         gLstResponse response = mobileShoppingListManagerBeanServiceForm.GetList(listToGet);
                         shoppingList = response.list;
                         foreach (jaxbShoppingListItem myListEntry in shoppingList.Items)
-                            dataForm.aim().ahv(myListEntry.ItemName, myListEntry.Checked, string.Empty);
+                            dataForm.ShoppingListData().AddShoppingItem(myListEntry.ItemName, myListEntry.Checked, string.Empty);
                         RetrieveItemList();
                         break;
                 }
@@ -505,10 +505,10 @@ public sealed class MainForm4 : Form
             {
                 string itemsCached = SettingsStore.adh(selectedListId);
                 if (itemsCached != string.Empty)
-                    dataForm.aim().ReadXml(new System.Xml.XmlTextReader(new System.IO.StringReader(itemsCached)));
-                myList.DataSource = dataForm.aim();
+                    dataForm.ShoppingListData().ReadXml(new System.Xml.XmlTextReader(new System.IO.StringReader(itemsCached)));
+                myList.DataSource = dataForm.ShoppingListData();
             }
-            myList.DataSource = dataForm.aim();
+            myList.DataSource = dataForm.ShoppingListData();
         }
         catch (Exception )
         {
@@ -521,7 +521,7 @@ public sealed class MainForm4 : Form
     }
     private void RetrieveItemList()
     {
-        SettingsStore.adg(dataForm.GetXml(), selectedListId);
+        SettingsStore.WriteShoppingItemList(dataForm.GetXml(), selectedListId);
     }
 
     private void pb_ShoplistAppRightTop_Paint(object sender, PaintEventArgs e)
@@ -542,7 +542,7 @@ public sealed class MainForm4 : Form
         if (mi_Selected.Checked)
         {
             mi_Selected.Checked = false;
-            myList.DataSource = dataForm.aim();
+            myList.DataSource = dataForm.ShoppingListData();
         }
         else
         {
@@ -553,7 +553,7 @@ public sealed class MainForm4 : Form
 
     private void mi_SortByProduct_Click()
     {
-            myList.DataSource = dataForm.aim().Select("selected = 1");
+            myList.DataSource = dataForm.ShoppingListData().Select("selected = 1");
     }
 
     private void mi_Find_Click(object sender, EventArgs e)
@@ -651,7 +651,7 @@ public sealed class MainForm4 : Form
     {
         if (tb_Input.Text != string.Empty)
         {
-            dataForm.aim().ahv(tb_Input.Text, false, "MANUALLY_INSERTED");
+            dataForm.ShoppingListData().AddShoppingItem(tb_Input.Text, false, "MANUALLY_INSERTED");
             myList.EnsureVisible(myList.DataRows[myList.DataRows.Count - 1]);
             tb_Input.Text = string.Empty;
         }

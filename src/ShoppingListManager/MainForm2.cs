@@ -290,12 +290,12 @@ namespace ShoppingListManager {
             buttonShoppingList.TextDefault = LocalizedStrings.ResourceString55();
             // Images are picked by the current scale height: one set for exactly 96, the other for
             // any other value.
-            pictureTitle.Image = CurrentAutoScaleDimensions.Height == 96 ? ImageResources.qu() : ImageResources.qv();
-            pictureTopLeft.Image = ImageResources.qq();
-            pictureTopRight.Image = ImageResources.qr();
-            pictureBottomLeft.Image = ImageResources.qo();
-            pictureBottomRight.Image = ImageResources.qp();
-            pictureLogo.Image = CurrentAutoScaleDimensions.Height == 96 ? ImageResources.qt() : ImageResources.qs();
+            pictureTitle.Image = CurrentAutoScaleDimensions.Height == 96 ? ImageResources.BackMarket96() : ImageResources.BackMarket120();
+            pictureTopLeft.Image = ImageResources.FrontMarket();
+            pictureTopRight.Image = ImageResources.FrontOffice();
+            pictureBottomLeft.Image = ImageResources.TopLeftCorner();
+            pictureBottomRight.Image = ImageResources.BottomLeftCorner();
+            pictureLogo.Image = CurrentAutoScaleDimensions.Height == 96 ? ImageResources.Save96() : ImageResources.Save120();
             buttonShoppingList.ImageDefault = ImageResources.ajm();
             buttonShoppingList.ImagePressed = ImageResources.qh();
             buttonListOption.ImageDefault = ImageResources.qk();
@@ -421,7 +421,7 @@ namespace ShoppingListManager {
             // About text is composed of two localized parts, two separators and the running
             // assembly's version.
             labelInfo.Text = LocalizedStrings.ResourceString51() + StringTable.afs(1441698362) + LocalizedStrings.ResourceString52() + StringTable.afs(1441698355) + Assembly.GetExecutingAssembly().GetName().Version.ToString();
-            TextHelper.xt(labelInfo);
+            LabelSizer.FitLabelHeight(labelInfo);
             menuItemExit.Text = LocalizedStrings.ResourceString01();
         }
         /// <summary>

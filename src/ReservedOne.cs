@@ -1,0 +1,17 @@
+using Microsoft.WindowsMobile.Status;
+
+/// <summary>
+/// The kind of connection the device has.
+/// </summary>
+internal enum ConnectionKind { None, WiFi, Cellular }
+
+/// <summary>
+/// The connection check: reads the device state.
+/// </summary>
+internal static class ReservedOne
+{
+	public static ConnectionKind ds()
+	{
+		return SystemState.WiFiStateConnected ? ConnectionKind.WiFi : ConnectionKind.None;
+	}
+}

@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+
+namespace ShoppingListManager {
+    public sealed class RegistrationForm : Form {
+    }
+}
