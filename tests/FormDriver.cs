@@ -45,6 +45,29 @@ internal static class FormDriver
 	}
 
 	/// <summary>
+	/// Taps the grid's row at the index, counted from the top of the grid.
+	/// </summary>
+	public static void Tap(ShoppingItemGrid grid, int index)
+	{
+		Call(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 30, grid.Templates[0].Height * index + 2, 0));
+	}
+
+	/// <summary>
+	/// Makes a list on MainForm3 as a user does and saves it.
+	/// </summary>
+	public static void StoreList(string name, params string[] items)
+	{
+		using (MainForm3 form = new MainForm3())
+		{
+			form.Show();
+			Type(Get<TextBox>(form, "iptName"), name);
+			foreach (string item in items)
+				Type(Get<TextBox>(form, "txtName"), item);
+			Click(form, "menuItem_Exit");
+		}
+	}
+
+	/// <summary>
 	/// Runs the action; each form that opens modally meanwhile is handed to answer (or closed), and
 	/// its kind and caption are returned in order, with a message box's text.
 	/// </summary>
