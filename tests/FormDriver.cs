@@ -81,7 +81,7 @@ internal static class FormDriver
 		{
 			foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
 			{
-				if (known.Contains(form) || !form.Visible)
+				if (known.Contains(form) || !form.Visible || !form.Modal)
 					continue;
 				known.Add(form);
 				FieldInfo message = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);

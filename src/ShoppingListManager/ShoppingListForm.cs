@@ -1,14 +1,17 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
+using ShoppingListManager.ShoppingListService;
 
 namespace ShoppingListManager {
     /// <summary>
-    /// Lists shopping lists: the stored list summaries after rx(true). Choosing one (tap or Enter)
-    /// opens it in MainForm4.
+    /// Lists shopping lists: the server's lists, or the stored list summaries after rx(true).
+    /// Choosing one (tap or Enter) opens it in MainForm4, online or offline. The server's lists are
+    /// kept among the stored summaries too, so that they open from the stored lists later.
     /// </summary>
     public sealed class ShoppingListForm : Form {
         private readonly string layoutFile = Path.Combine(Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath), "ShoppingLists.xml");
@@ -23,6 +26,7 @@ namespace ShoppingListManager {
         private PictureBox pictureBottomRight;
         private ShoppingItemGrid listView;
         private ShoppingListDataSet listData;
+        private MobileShoppingListManagerBeanService listService;
 
         public ShoppingListForm() {
             InitializeComponent();
@@ -47,6 +51,7 @@ namespace ShoppingListManager {
             pictureBottomRight = new PictureBox();
             listView = new ShoppingItemGrid();
             listData = new ShoppingListDataSet();
+            listService = new MobileShoppingListManagerBeanService();
             SuspendLayout();
             mainMenu.MenuItems.Add(menuItemExit);
             menuItemExit.Text = LocalizedStrings.ResourceString01();
@@ -91,8 +96,73 @@ namespace ShoppingListManager {
         }
 
         private void ShoppingListForm_Load(object sender, EventArgs e) {
-            ShowStoredLists();
+            if (storedLists) {
+                ShowStoredLists();
+            }
+            else {
+                ShowServerLists();
+            }
             listView.Focus();
+        }
+
+        /// <summary>
+        /// Asks the server for all lists, with the address and credentials of the settings, as
+        /// MainForm4 does; shows them and keeps them among the stored summaries.
+        /// </summary>
+        private void ShowServerLists() {
+            try {
+                Cursor.Current = Cursors.WaitCursor;
+                switch (ReservedOne.ds()) {
+                    case (ConnectionKind.WiFi):
+                    case (ConnectionKind.Cellular):
+                        listService.Timeout = 30000;
+                        listService.PreAuthenticate = true;
+                        NetworkCredential credentials = new NetworkCredential(SettingsStore.akz("UserName", string.Empty), SettingsStore.akz("Password", string.Empty));
+                        listService.Url = SettingsStore.akz("ConnectString", string.Empty);
+                        listService.Credentials = credentials.GetCredential(new Uri(listService.Url), "Basic");
+                        jaxbShoppingListInfo[] lists = listService.GetAllLists(new gALsts()) ?? new jaxbShoppingListInfo[0];
+                        ShoppingListDataSet stored = new ShoppingListDataSet();
+                        string shoppingListXml = SettingsStore.ReadShoppingList();
+                        if (shoppingListXml != string.Empty) {
+                            stored.ShoppingListBriefInfoData().ReadXml(new XmlTextReader(new StringReader(shoppingListXml)));
+                        }
+                        foreach (jaxbShoppingListInfo list in lists) {
+                            SetSummary(listData.ShoppingListBriefInfoData(), list);
+                            SetSummary(stored.ShoppingListBriefInfoData(), list);
+                        }
+                        SettingsStore.WriteShoppingList(stored.GetXml());
+                        break;
+                }
+            }
+            catch (Exception) {
+                MessageBox.Show(LocalizedStrings.ResourceString16(), LocalizedStrings.ResourceString03(), MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+            }
+            finally {
+                Cursor.Current = Cursors.Default;
+            }
+            listView.DataSource = listData.ShoppingListBriefInfoData();
+        }
+
+        /// <summary>
+        /// Adds the server list's summary to the table, or updates the one with its id.
+        /// </summary>
+        private static void SetSummary(ShoppingListDataSet.shoppingListBriefInfoDataTable table, jaxbShoppingListInfo list) {
+            ShoppingListDataSet.shoppingListBriefInfoRow summary = null;
+            foreach (ShoppingListDataSet.shoppingListBriefInfoRow row in table) {
+                if (row.id == list.Id) {
+                    summary = row;
+                }
+            }
+            if (summary == null) {
+                summary = table.NewshoppingListBriefInfoRow();
+                summary.id = list.Id;
+                summary.state = string.Empty;
+                summary.owner = " ";
+                table.Rows.Add(summary);
+            }
+            summary.name = list.name;
+            summary.title = list.name + ", including " + list.ItemCount + " items in it.";
+            summary.itemCount = list.ItemCount;
         }
 
         private void ShowStoredLists() {
