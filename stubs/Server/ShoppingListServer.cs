@@ -5,7 +5,7 @@
 // keeps what SaveList sends it. The provisioning service (/MobileProvisioningManagerBeanService)
 // refuses every registration request with a SOAP fault. Each request is logged to the console.
 //
-// Start: ShoppingListStubs.exe PORT USER PASSWORD [LISTS.xml]
+// Start: ShoppingListServer.exe PORT USER PASSWORD [LISTS.xml]
 // Lists file: <lists><list id="1" name="Weekend"><item checked="true">Milk</item>...</list>...</lists>
 using System;
 using System.IO;
