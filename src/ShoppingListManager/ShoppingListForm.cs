@@ -122,10 +122,7 @@ namespace ShoppingListManager {
                         listService.Credentials = credentials.GetCredential(new Uri(listService.Url), "Basic");
                         jaxbShoppingListInfo[] lists = listService.GetAllLists(new gALsts()) ?? new jaxbShoppingListInfo[0];
                         ShoppingListDataSet stored = new ShoppingListDataSet();
-                        string shoppingListXml = SettingsStore.ReadShoppingList();
-                        if (shoppingListXml != string.Empty) {
-                            stored.ShoppingListBriefInfoData().ReadXml(new XmlTextReader(new StringReader(shoppingListXml)));
-                        }
+                        ReadStoredLists(stored.ShoppingListBriefInfoData());
                         foreach (jaxbShoppingListInfo list in lists) {
                             SetSummary(listData.ShoppingListBriefInfoData(), list);
                             SetSummary(stored.ShoppingListBriefInfoData(), list);
@@ -167,11 +164,15 @@ namespace ShoppingListManager {
 
         private void ShowStoredLists() {
             listData.ShoppingListBriefInfoData().Clear();
+            ReadStoredLists(listData.ShoppingListBriefInfoData());
+            listView.DataSource = listData.ShoppingListBriefInfoData();
+        }
+
+        private static void ReadStoredLists(ShoppingListDataSet.shoppingListBriefInfoDataTable table) {
             string shoppingListXml = SettingsStore.ReadShoppingList();
             if (shoppingListXml != string.Empty) {
-                listData.ShoppingListBriefInfoData().ReadXml(new XmlTextReader(new StringReader(shoppingListXml)));
+                table.ReadXml(new XmlTextReader(new StringReader(shoppingListXml)));
             }
-            listView.DataSource = listData.ShoppingListBriefInfoData();
         }
 
         private void OpenList(Resco.Controls.AdvancedList.Row list) {
