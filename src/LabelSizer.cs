@@ -28,10 +28,12 @@ internal sealed class LabelSizer {
 		// To do the right thing, we have to recreate Graphics and select the specific font manually, because we don't know any related event that tells us the font has changed
 
 		TextRect size = new TextRect();
+		Graphics label_g = null;
+		IntPtr hdc = IntPtr.Zero;
 		try
 		{
-			Graphics label_g = label.TopLevelControl.CreateGraphics();
-			IntPtr hdc = label_g.GetHdc();
+			label_g = label.TopLevelControl.CreateGraphics();
+			hdc = label_g.GetHdc();
 			IntPtr font = label.Font.ToHfont();
 			System.IntPtr oldFont = SelectObject(hdc, font);
 
@@ -56,8 +58,14 @@ internal sealed class LabelSizer {
 				label.Height = size.Bottom + 2; // 2 extra pixels are required
 			SelectObject(hdc, oldFont);
 			DeleteObject(font);
-			label_g.Dispose();
 		}
 		catch {}
+		finally
+		{
+			if (hdc != IntPtr.Zero)
+				label_g.ReleaseHdc(hdc);
+			if (label_g != null)
+				label_g.Dispose();
+		}
 	}
 }

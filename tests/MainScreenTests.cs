@@ -43,6 +43,8 @@ public class MainScreenTests
 			FormDriver.Click(form, "menuItemAbout");
 			Assert.StartsWith("ResourceString51" + "1441698362" + "ResourceString52", info.Text);
 			Assert.False(FormDriver.Get<Control>(form, "buttonMore").Visible);
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
 			FormDriver.Click(form, "menuItemExit");
 			Assert.True(FormDriver.Get<Control>(form, "buttonMore").Visible);
 		}
