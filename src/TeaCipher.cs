@@ -32,8 +32,8 @@ public sealed class TeaCipher
             plainText = plainText + '\0';
         }
 
-        // convert to array of bytes
-        byte[] plainBuf = System.Text.Encoding.ASCII.GetBytes(plainText);
+        // convert to array of chars
+        char[] plainBuf = plainText.ToCharArray();
 
         // create a buffer for the cipherBytes
         string cipher = String.Empty;
@@ -41,7 +41,7 @@ public sealed class TeaCipher
         // buffer for one block
         uint[] t_plainBuf = new uint[2];
 
-        // convert list of bytes to list of uints (for adding to integer array)
+        // convert list of chars to list of uints (for adding to integer array)
 
         for (int i = 0; i < plainBuf.Length; i += 2)
         {
@@ -81,8 +81,8 @@ public sealed class TeaCipher
         // buffer for a block (8 chars) of cipherbytes
         uint[] t_cipherBytes = new uint[2];
 
-        // buffer for the plainBytes (which will become the readable plainText)
-        Byte[] plainBytes = new Byte[cipher.Length / 8 * 2];
+        // buffer for the plainChars (which will become the readable plainText)
+        char[] plainChars = new char[cipher.Length / 8 * 2];
 
         // process the cipherText into blocks and convert from string to int
         for (int j = 0; j < cipher.Length; j += 8)
@@ -94,11 +94,11 @@ public sealed class TeaCipher
             DecryptBlock(t_cipherBytes, keys);
 
             // convert the decrypted buffer to chars
-            plainBytes[i++] = (byte)t_cipherBytes[0];
-            plainBytes[i++] = (byte)t_cipherBytes[1];
+            plainChars[i++] = (char)t_cipherBytes[0];
+            plainChars[i++] = (char)t_cipherBytes[1];
         }
 
-        string plainText = System.Text.Encoding.ASCII.GetString(plainBytes, 0, plainBytes.Length);
+        string plainText = new string(plainChars);
         if (plainText[plainText.Length - 1] == '\0')
             plainText = plainText.Substring(0, plainText.Length - 1);
         return plainText;

@@ -11,6 +11,7 @@ public class TeaCipherTests
 		Assert.NotEqual("Milk and bread", encrypted);
 		Assert.Equal("Milk and bread", cipher.Decrypt(encrypted, "key"));
 		Assert.Equal("odd", cipher.Decrypt(cipher.Encrypt("odd", "key"), "key"));
+		Assert.Equal("Crème brûlée", cipher.Decrypt(cipher.Encrypt("Crème brûlée", "key"), "key"));
 	}
 
 	[Fact]
