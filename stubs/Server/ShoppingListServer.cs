@@ -128,7 +128,7 @@ public sealed class ShoppingListServer
 	private static object[] Info(XElement list)
 	{
 		return new object[] {
-			new XElement("Id", (int)list.Attribute("id")),
+			new XElement("id", (int)list.Attribute("id")),
 			new XElement("name", (string)list.Attribute("name")),
 			new XElement("cnt", list.Elements("item").Count()),
 			new XElement("ccnt", list.Elements("item").Count(Checked)) };

@@ -23,7 +23,7 @@ namespace ShoppingListManager.ShoppingListService
 		private int ccntField;
 		
 		/// <remarks/>
-		[System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=0)]
+		[System.Xml.Serialization.XmlElementAttribute("id", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=0)]
 		public int Id {
 			get {
 				return this.idField;
