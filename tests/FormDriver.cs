@@ -69,11 +69,13 @@ internal static class FormDriver
 
 	/// <summary>
 	/// Runs the action; each form that opens modally meanwhile is handed to answer (or closed), and
-	/// its kind and caption are returned in order, with a message box's text.
+	/// its kind and caption are returned in order, with a message box's text. A failure in answer
+	/// closes that form and is thrown again once the action returns.
 	/// </summary>
 	public static List<string> WithDialogs(Action action, Action<Form> answer = null)
 	{
 		List<string> seen = new List<string>();
+		Exception failure = null;
 		HashSet<Form> known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
 		Timer timer = new Timer();
 		timer.Interval = 50;
@@ -86,9 +88,16 @@ internal static class FormDriver
 				known.Add(form);
 				FieldInfo message = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
 				seen.Add(message != null ? "MessageBox:" + message.GetValue(form) : form.GetType().Name);
-				if (answer != null && message == null)
-					answer(form);
-				else
+				try
+				{
+					if (answer != null && message == null)
+						answer(form);
+				}
+				catch (Exception error)
+				{
+					failure = failure ?? error;
+				}
+				if (answer == null || message != null || failure != null)
 					form.Close();
 			}
 		};
@@ -101,6 +110,8 @@ internal static class FormDriver
 		{
 			timer.Dispose();
 		}
+		if (failure != null)
+			System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
 		return seen;
 	}
 }
