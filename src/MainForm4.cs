@@ -19,6 +19,7 @@ public sealed class MainForm4 : Form
     private bool offline;
     private int myListHeight;
     private string selectedListName;
+    private bool itemsLoaded;
 
     public MainForm4()
     {
@@ -419,8 +420,11 @@ public sealed class MainForm4 : Form
     #region Event Handlers
     private void mi_Exit_Click(object sender, EventArgs e)
     {
-        RetrieveItemList();
-        Mi_Sync();
+        if (itemsLoaded)
+        {
+            RetrieveItemList();
+            Mi_Sync();
+        }
         this.Close();
     }
 
@@ -435,7 +439,7 @@ public sealed class MainForm4 : Form
             if (cachedList.id == selectedListId)
             {
                 cachedList.itemCount = dataForm.ShoppingListData().Rows.Count;
-                cachedList.title = cachedList.name + " (" + dataForm.ShoppingListData().Rows.Count + " " + "unerledigt" + ")";
+                cachedList.title = cachedList.name + " (" + dataForm.ShoppingListData().Select("selected = 0").Length + " " + "unerledigt" + ")";
             }
         }
         SettingsStore.WriteShoppingList(shoppingListBriefInfoWithUnre.GetXml());
@@ -498,6 +502,7 @@ public sealed class MainForm4 : Form
                         foreach (jaxbShoppingListItem myListEntry in shoppingList.Items)
                             dataForm.ShoppingListData().AddShoppingItem(myListEntry.ItemName, myListEntry.Checked, string.Empty);
                         RetrieveItemList();
+                        itemsLoaded = true;
                         break;
                 }
             }
@@ -507,6 +512,7 @@ public sealed class MainForm4 : Form
                 if (itemsCached != string.Empty)
                     dataForm.ShoppingListData().ReadXml(new System.Xml.XmlTextReader(new System.IO.StringReader(itemsCached)));
                 myList.DataSource = dataForm.ShoppingListData();
+                itemsLoaded = true;
             }
             myList.DataSource = dataForm.ShoppingListData();
         }
@@ -526,8 +532,9 @@ public sealed class MainForm4 : Form
 
     private void pb_ShoplistAppRightTop_Paint(object sender, PaintEventArgs e)
     {
-        Font MyFont = new Font("Microsoft Sans Serif", 10, FontStyle.Bold);
-        e.Graphics.DrawString(selectedListName, MyFont, new SolidBrush(Color.FromArgb(0, 31, 92)), 6 * CurrentAutoScaleDimensions.Width / 96, 22 * CurrentAutoScaleDimensions.Height / 96);
+        using (Font MyFont = new Font("Microsoft Sans Serif", 10, FontStyle.Bold))
+        using (SolidBrush MyBrush = new SolidBrush(Color.FromArgb(0, 31, 92)))
+            e.Graphics.DrawString(selectedListName, MyFont, MyBrush, 6 * CurrentAutoScaleDimensions.Width / 96, 22 * CurrentAutoScaleDimensions.Height / 96);
     }
     private void mi_Sync_Click(object sender, EventArgs e)
     {
@@ -652,7 +659,8 @@ public sealed class MainForm4 : Form
         if (tb_Input.Text != string.Empty)
         {
             dataForm.ShoppingListData().AddShoppingItem(tb_Input.Text, false, "MANUALLY_INSERTED");
-            myList.EnsureVisible(myList.DataRows[myList.DataRows.Count - 1]);
+            if (myList.DataSource == dataForm.ShoppingListData())
+                myList.EnsureVisible(myList.DataRows[myList.DataRows.Count - 1]);
             tb_Input.Text = string.Empty;
         }
         else MessageBox.Show(LocalizedStrings.ResourceString26(), LocalizedStrings.ResourceString05(), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);

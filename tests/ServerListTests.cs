@@ -61,6 +61,12 @@ public class ServerListTests : IDisposable
 			});
 		}
 		server.Stop();
+		using (MainForm4 failed = new MainForm4())
+		{
+			failed.SetListId(1);
+			Assert.Equal(new[] { "MessageBox:ResourceString16" }, FormDriver.WithDialogs(failed.Show));
+			FormDriver.Click(failed, "mi_Exit");
+		}
 		MainForm4 form = new MainForm4();
 		form.SetListId(1);
 		form.SetOfflineMode(true);

@@ -136,7 +136,23 @@ public class StoredListTests
 		}
 		ShoppingListDataSet.shoppingListBriefInfoRow list = StoredSummaries().ShoppingListBriefInfoData().Cast<ShoppingListDataSet.shoppingListBriefInfoRow>().Single();
 		Assert.Equal(4, list.itemCount);
-		Assert.Equal("Weekend (4 unerledigt)", list.title);
+		Assert.Equal("Weekend (2 unerledigt)", list.title);
+	}
+
+	[Fact]
+	public void ItemAddedWhileNoMarkedItemIsShownIsKept()
+	{
+		FormDriver.StoreList("Weekend", "Milk");
+		using (MainForm4 form = OpenOffline(StoredId("Weekend")))
+		{
+			ShoppingItemGrid grid = FormDriver.Get<ShoppingItemGrid>(form, "myList");
+			FormDriver.Click(form, "mi_Selected");
+			FormDriver.Click(form, "mi_SortByName");
+			FormDriver.Type(FormDriver.Get<TextBox>(form, "tb_Input"), "Eggs");
+			Assert.Empty(grid.DataRows);
+			FormDriver.Click(form, "mi_Selected");
+			Assert.Equal(new object[] { "Milk", "Eggs" }, grid.DataRows.Select(row => row["shoppingListName"]).ToArray());
+		}
 	}
 
 	[Fact]
