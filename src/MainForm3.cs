@@ -70,10 +70,11 @@ public sealed partial class MainForm3 : Form
 
 	private void MainForm3_Paint(object Sender, PaintEventArgs ev)
 	{
-		Font btnFont = new Font("Arial", 10, FontStyle.Bold);
 		// Text position is scaled from 96 DPI. At 192 DPI it is drawn at (12, 44).
-		ev.Graphics.DrawString(LocalizedStrings.ResourceString58(), btnFont, new SolidBrush(Color.FromArgb(0, 31, 92)),
-            6 * this.CurrentAutoScaleDimensions.Width / 96, 22 * this.CurrentAutoScaleDimensions.Height / 96);
+		using (Font btnFont = new Font("Arial", 10, FontStyle.Bold))
+		using (SolidBrush btnBrush = new SolidBrush(Color.FromArgb(0, 31, 92)))
+			ev.Graphics.DrawString(LocalizedStrings.ResourceString58(), btnFont, btnBrush,
+                6 * this.CurrentAutoScaleDimensions.Width / 96, 22 * this.CurrentAutoScaleDimensions.Height / 96);
 	}
 
 	private void iptName_KeyPress(object Sender, KeyPressEventArgs e)

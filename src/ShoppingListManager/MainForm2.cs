@@ -302,12 +302,11 @@ namespace ShoppingListManager {
             buttonListOption.ImagePressed = ImageResources.ql();
             buttonMore.ImageDefault = ImageResources.qi();
             buttonMore.ImagePressed = ImageResources.qj();
-            // The cast to int truncates the ratio, so 144/96 = 1.5 becomes 1 and 192/96 = 2 stays
-            // 2; text X of 50 stays 50 at 1.5 and becomes 100 at 2.
+            // Text X is scaled by the ratio, so text X of 50 becomes 75 at 144/96 = 1.5 and 100 at 2.
             float scaleX = CurrentAutoScaleDimensions.Width / 96;
-            buttonShoppingList.TextLocation = new Point(buttonShoppingList.TextLocation.X * (int) scaleX, buttonShoppingList.TextLocation.Y);
-            buttonListOption.TextLocation = new Point(buttonListOption.TextLocation.X * (int) scaleX, buttonListOption.TextLocation.Y);
-            buttonMore.TextLocation = new Point(buttonMore.TextLocation.X * (int) scaleX, buttonMore.TextLocation.Y);
+            buttonShoppingList.TextLocation = new Point((int) (buttonShoppingList.TextLocation.X * scaleX), buttonShoppingList.TextLocation.Y);
+            buttonListOption.TextLocation = new Point((int) (buttonListOption.TextLocation.X * scaleX), buttonListOption.TextLocation.Y);
+            buttonMore.TextLocation = new Point((int) (buttonMore.TextLocation.X * scaleX), buttonMore.TextLocation.Y);
         }
         private void buttonShoppingList_Click(object sender, System.EventArgs e) {
             try {
@@ -320,6 +319,7 @@ namespace ShoppingListManager {
                     form.Owner = this;
                 	Cursor.Current = Cursors.Default;
                     form.ShowDialog();
+                    form.Dispose();
                 }
                 catch (Exception) {
                     MessageBox.Show(LocalizedStrings.ResourceString54(), LocalizedStrings.ResourceString03(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -356,6 +356,7 @@ namespace ShoppingListManager {
                 	Cursor.Current = Cursors.Default;
                     form.Owner = this;
                     form.ShowDialog();
+                    form.Dispose();
                 }
                 catch (Exception) {
                     MessageBox.Show(LocalizedStrings.ResourceString54(), LocalizedStrings.ResourceString03(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -406,10 +407,11 @@ namespace ShoppingListManager {
         /// it lands at 12,44.
         /// </summary>
         private void pictureTitle_Paint(object sender, PaintEventArgs e) {
-            Font font = new Font(StringTable.afs(1441694561), 10F, FontStyle.Bold);
             float scaleY = CurrentAutoScaleDimensions.Height / 96;
             float scaleX = CurrentAutoScaleDimensions.Width / 96;
-            e.Graphics.DrawString(LocalizedStrings.ResourceString58(), font, new SolidBrush(Color.FromArgb(0, 31, 92)), 6 * scaleX, 22 * scaleY);
+            using (Font font = new Font(StringTable.afs(1441694561), 10F, FontStyle.Bold))
+            using (SolidBrush brush = new SolidBrush(Color.FromArgb(0, 31, 92)))
+                e.Graphics.DrawString(LocalizedStrings.ResourceString58(), font, brush, 6 * scaleX, 22 * scaleY);
         }
         private void menuItemAbout_Click(object sender, System.EventArgs e) {
             buttonShoppingList.Visible = false;
@@ -424,13 +426,10 @@ namespace ShoppingListManager {
             LabelSizer.FitLabelHeight(labelInfo);
             menuItemExit.Text = LocalizedStrings.ResourceString01();
         }
-        /// <summary>
-        /// Unlike About, Help leaves buttonMore visible; the Exit handler shows it again either
-        /// way.
-        /// </summary>
         private void menuItemHelp_Click(object sender, System.EventArgs e) {
             buttonShoppingList.Visible = false;
             buttonListOption.Visible = false;
+            buttonMore.Visible = false;
             labelInfo.Visible = true;
             labelInfo.BringToFront();
             labelInfo.Focus();
@@ -441,11 +440,13 @@ namespace ShoppingListManager {
             MainForm3 form = new MainForm3();
             form.Owner = this;
             form.ShowDialog();
+            form.Dispose();
         }
         private void menuItemSettings_Click(object sender, System.EventArgs e) {
             SettingsForm form = new SettingsForm();
             form.Owner = this;
             form.ShowDialog();
+            form.Dispose();
         }
     }
 }

@@ -182,6 +182,7 @@ namespace ShoppingListManager {
             form.SetOfflineMode(storedLists);
             form.Owner = this;
             form.ShowDialog();
+            form.Dispose();
             if (storedLists) {
                 ShowStoredLists();
             }
@@ -201,8 +202,9 @@ namespace ShoppingListManager {
         }
 
         private void pictureTitle_Paint(object sender, PaintEventArgs e) {
-            Font font = new Font("Arial", 10F, FontStyle.Bold);
-            e.Graphics.DrawString(LocalizedStrings.ResourceString58(), font, new SolidBrush(Color.FromArgb(0, 31, 92)), 6 * CurrentAutoScaleDimensions.Width / 96, 22 * CurrentAutoScaleDimensions.Height / 96);
+            using (Font font = new Font("Arial", 10F, FontStyle.Bold))
+            using (SolidBrush brush = new SolidBrush(Color.FromArgb(0, 31, 92)))
+                e.Graphics.DrawString(LocalizedStrings.ResourceString58(), font, brush, 6 * CurrentAutoScaleDimensions.Width / 96, 22 * CurrentAutoScaleDimensions.Height / 96);
         }
 
         private void menuItemExit_Click(object sender, EventArgs e) {
