@@ -481,8 +481,8 @@ public sealed class MainForm4 : Form
         try
         {
             jaxbShoppingList shoppingList = new jaxbShoppingList();
-            gLst listToGet = new gLst();
-            listToGet.lid = selectedListId;
+            GetListRequest listToGet = new GetListRequest();
+            listToGet.ListId = selectedListId;
             Cursor.Current = Cursors.WaitCursor;
             if (offline == false)
             {
@@ -497,7 +497,7 @@ public sealed class MainForm4 : Form
                         Uri targetUri = new Uri(SettingsStore.akz("ConnectString", string.Empty));
                         ICredentials webserviceCredential = myCredentials.GetCredential(targetUri, "Basic");
                         mobileShoppingListManagerBeanServiceForm.Credentials = webserviceCredential;
-                        gLstResponse response = mobileShoppingListManagerBeanServiceForm.GetList(listToGet);
+                        GetListResponse response = mobileShoppingListManagerBeanServiceForm.GetList(listToGet);
                         shoppingList = response.list;
                         foreach (jaxbShoppingListItem myListEntry in shoppingList.Items)
                             dataForm.ShoppingListData().AddShoppingItem(myListEntry.ItemName, myListEntry.Checked, string.Empty);

@@ -84,20 +84,20 @@ public class ServerListTests : IDisposable
 		input.name = "Garden";
 		input.Items = new[] { new jaxbInputShoppingListItem { ItemName = "Seeds", Checked = true }, new jaxbInputShoppingListItem { ItemName = "Hose" } };
 		int id = service.SaveList(new SaveListRequest { InputList = input }).id;
-		jaxbShoppingList saved = service.GetList(new gLst { lid = id }).list;
+		jaxbShoppingList saved = service.GetList(new GetListRequest { ListId = id }).list;
 		Assert.Equal("Garden", saved.name);
 		Assert.Equal(new[] { "Seeds:True", "Hose:False" }, saved.Items.Select(item => item.ItemName + ":" + item.Checked).ToArray());
-		Assert.Equal(3, service.GetAllLists(new gALsts()).Length);
-		int next = service.EndsLst(service.BeginsLst(new SaveListRequest { InputList = input }, null, null)).id;
-		Assert.Equal(2, service.EndgLst(service.BegingLst(new gLst { lid = next }, null, null)).list.Items.Length);
-		jaxbShoppingListInfo[] all = service.EndgALsts(service.BegingALsts(new gALsts(), null, null));
+		Assert.Equal(3, service.GetAllLists(new GetAllListsRequest()).Length);
+		int next = service.EndSaveList(service.BeginSaveList(new SaveListRequest { InputList = input }, null, null)).id;
+		Assert.Equal(2, service.EndGetList(service.BeginGetList(new GetListRequest { ListId = next }, null, null)).list.Items.Length);
+		jaxbShoppingListInfo[] all = service.EndGetAllLists(service.BeginGetAllLists(new GetAllListsRequest(), null, null));
 		Assert.Equal(new[] { "Weekend:3:1", "Party:1:0", "Garden:2:1", "Garden:2:1" }, all.Select(list => list.name + ":" + list.ItemCount + ":" + list.CheckedCount).ToArray());
 	}
 
 	[Fact]
 	public void WrongCredentialsAreRefused()
 	{
-		WebException refused = Assert.Throws<WebException>(() => Proxy("wrong").GetAllLists(new gALsts()));
+		WebException refused = Assert.Throws<WebException>(() => Proxy("wrong").GetAllLists(new GetAllListsRequest()));
 		Assert.Equal(HttpStatusCode.Unauthorized, ((HttpWebResponse)refused.Response).StatusCode);
 		SettingsStore.adg("Password", "wrong");
 		using (ShoppingListForm form = new ShoppingListForm())

@@ -120,7 +120,7 @@ namespace ShoppingListManager {
                         NetworkCredential credentials = new NetworkCredential(SettingsStore.akz("UserName", string.Empty), SettingsStore.akz("Password", string.Empty));
                         listService.Url = SettingsStore.akz("ConnectString", string.Empty);
                         listService.Credentials = credentials.GetCredential(new Uri(listService.Url), "Basic");
-                        jaxbShoppingListInfo[] lists = listService.GetAllLists(new gALsts()) ?? new jaxbShoppingListInfo[0];
+                        jaxbShoppingListInfo[] lists = listService.GetAllLists(new GetAllListsRequest()) ?? new jaxbShoppingListInfo[0];
                         ShoppingListDataSet stored = new ShoppingListDataSet();
                         ReadStoredLists(stored.ShoppingListBriefInfoData());
                         foreach (jaxbShoppingListInfo list in lists) {

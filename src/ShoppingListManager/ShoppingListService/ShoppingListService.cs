@@ -121,7 +121,7 @@ namespace ShoppingListManager.ShoppingListService
 	/// <remarks/>
 	[System.Diagnostics.DebuggerStepThroughAttribute()]
 	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://shoppinglist.server.dorrotix.com/")]
-	public class sLstResponse {
+	public class SaveListResponse {
 		
 		private int idField;
 		
@@ -217,20 +217,20 @@ namespace ShoppingListManager.ShoppingListService
 		[System.Web.Services.Protocols.SoapDocumentMethodAttribute("", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
 		[return: System.Xml.Serialization.XmlArrayAttribute("gALstsResponse", Namespace="http://shoppinglist.server.dorrotix.com/")]
 		[return: System.Xml.Serialization.XmlArrayItemAttribute("lsts", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
-		public jaxbShoppingListInfo[] GetAllLists([System.Xml.Serialization.XmlElementAttribute("gALsts", Namespace="http://shoppinglist.server.dorrotix.com/")] gALsts gALsts1) {
+		public jaxbShoppingListInfo[] GetAllLists([System.Xml.Serialization.XmlElementAttribute("gALsts", Namespace="http://shoppinglist.server.dorrotix.com/")] GetAllListsRequest request) {
 			object[] results = this.Invoke("GetAllLists", new object[] {
-						gALsts1});
+						request});
 			return ((jaxbShoppingListInfo[])(results[0]));
 		}
 		
 		/// <remarks/>
-		public System.IAsyncResult BegingALsts(gALsts gALsts1, System.AsyncCallback callback, object asyncState) {
+		public System.IAsyncResult BeginGetAllLists(GetAllListsRequest request, System.AsyncCallback callback, object asyncState) {
 			return this.BeginInvoke("GetAllLists", new object[] {
-						gALsts1}, callback, asyncState);
+						request}, callback, asyncState);
 		}
 		
 		/// <remarks/>
-		public jaxbShoppingListInfo[] EndgALsts(System.IAsyncResult asyncResult) {
+		public jaxbShoppingListInfo[] EndGetAllLists(System.IAsyncResult asyncResult) {
 			object[] results = this.EndInvoke(asyncResult);
 			return ((jaxbShoppingListInfo[])(results[0]));
 		}
@@ -238,43 +238,43 @@ namespace ShoppingListManager.ShoppingListService
 		/// <remarks/>
 		[System.Web.Services.Protocols.SoapDocumentMethodAttribute("", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
 		[return: System.Xml.Serialization.XmlElementAttribute("gLstResponse", Namespace="http://shoppinglist.server.dorrotix.com/")]
-		public gLstResponse GetList([System.Xml.Serialization.XmlElementAttribute("gLst", Namespace="http://shoppinglist.server.dorrotix.com/")] gLst gLst1) {
+		public GetListResponse GetList([System.Xml.Serialization.XmlElementAttribute("gLst", Namespace="http://shoppinglist.server.dorrotix.com/")] GetListRequest request) {
 			object[] results = this.Invoke("GetList", new object[] {
-						gLst1});
-			return ((gLstResponse)(results[0]));
+						request});
+			return ((GetListResponse)(results[0]));
 		}
 		
 		/// <remarks/>
-		public System.IAsyncResult BegingLst(gLst gLst1, System.AsyncCallback callback, object asyncState) {
+		public System.IAsyncResult BeginGetList(GetListRequest request, System.AsyncCallback callback, object asyncState) {
 			return this.BeginInvoke("GetList", new object[] {
-						gLst1}, callback, asyncState);
+						request}, callback, asyncState);
 		}
 		
 		/// <remarks/>
-		public gLstResponse EndgLst(System.IAsyncResult asyncResult) {
+		public GetListResponse EndGetList(System.IAsyncResult asyncResult) {
 			object[] results = this.EndInvoke(asyncResult);
-			return ((gLstResponse)(results[0]));
+			return ((GetListResponse)(results[0]));
 		}
 		
 		/// <remarks/>
 		[System.Web.Services.Protocols.SoapDocumentMethodAttribute("", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
 		[return: System.Xml.Serialization.XmlElementAttribute("sLstResponse", Namespace="http://shoppinglist.server.dorrotix.com/")]
-		public sLstResponse SaveList([System.Xml.Serialization.XmlElementAttribute("sLst", Namespace="http://shoppinglist.server.dorrotix.com/")] SaveListRequest sLst1) {
+		public SaveListResponse SaveList([System.Xml.Serialization.XmlElementAttribute("sLst", Namespace="http://shoppinglist.server.dorrotix.com/")] SaveListRequest request) {
 			object[] results = this.Invoke("SaveList", new object[] {
-						sLst1});
-			return ((sLstResponse)(results[0]));
+						request});
+			return ((SaveListResponse)(results[0]));
 		}
 		
 		/// <remarks/>
-		public System.IAsyncResult BeginsLst(SaveListRequest sLst1, System.AsyncCallback callback, object asyncState) {
+		public System.IAsyncResult BeginSaveList(SaveListRequest request, System.AsyncCallback callback, object asyncState) {
 			return this.BeginInvoke("SaveList", new object[] {
-						sLst1}, callback, asyncState);
+						request}, callback, asyncState);
 		}
 		
 		/// <remarks/>
-		public sLstResponse EndsLst(System.IAsyncResult asyncResult) {
+		public SaveListResponse EndSaveList(System.IAsyncResult asyncResult) {
 			object[] results = this.EndInvoke(asyncResult);
-			return ((sLstResponse)(results[0]));
+			return ((SaveListResponse)(results[0]));
 		}
 
 		protected override System.Net.WebRequest GetWebRequest(Uri uri)

@@ -9,20 +9,20 @@ namespace ShoppingListManager.ShoppingListService
 
 	/// <remarks/>
 	[XmlType(Namespace="http://shoppinglist.server.dorrotix.com/")]
-	public class gALsts {
+	public class GetAllListsRequest {
 	}
 
 	/// <remarks/>
 	[XmlType(Namespace="http://shoppinglist.server.dorrotix.com/")]
-	public class gLst {
+	public class GetListRequest {
 		/// <remarks/>
-		[XmlElement(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-		public int lid;
+		[XmlElement("lid", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+		public int ListId;
 	}
 
 	/// <remarks/>
 	[XmlType(Namespace="http://shoppinglist.server.dorrotix.com/")]
-	public class gLstResponse {
+	public class GetListResponse {
 		/// <remarks/>
 		[XmlElement(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
 		public jaxbShoppingList list;
