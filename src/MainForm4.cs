@@ -486,7 +486,7 @@ public sealed class MainForm4 : Form
             Cursor.Current = Cursors.WaitCursor;
             if (offline == false)
             {
-                switch (ReservedOne.ds())
+                switch (ConnectionCheck.GetConnectionKind())
                 {
                     case (ConnectionKind.WiFi):
                     case (ConnectionKind.Cellular):

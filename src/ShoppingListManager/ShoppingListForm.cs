@@ -112,7 +112,7 @@ namespace ShoppingListManager {
         private void ShowServerLists() {
             try {
                 Cursor.Current = Cursors.WaitCursor;
-                switch (ReservedOne.ds()) {
+                switch (ConnectionCheck.GetConnectionKind()) {
                     case (ConnectionKind.WiFi):
                     case (ConnectionKind.Cellular):
                         listService.Timeout = 30000;

@@ -8,9 +8,9 @@ internal enum ConnectionKind { None, WiFi, Cellular }
 /// <summary>
 /// The connection check: reads the device state.
 /// </summary>
-internal static class ReservedOne
+internal static class ConnectionCheck
 {
-	public static ConnectionKind ds()
+	public static ConnectionKind GetConnectionKind()
 	{
 		return SystemState.WiFiStateConnected ? ConnectionKind.WiFi : ConnectionKind.None;
 	}
