@@ -508,7 +508,7 @@ public sealed class MainForm4 : Form
             }
             else //offline
             {
-                string itemsCached = SettingsStore.adh(selectedListId);
+                string itemsCached = SettingsStore.ReadShoppingItemList(selectedListId);
                 if (itemsCached != string.Empty)
                     dataForm.ShoppingListData().ReadXml(new System.Xml.XmlTextReader(new System.IO.StringReader(itemsCached)));
                 myList.DataSource = dataForm.ShoppingListData();

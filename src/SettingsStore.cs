@@ -31,7 +31,7 @@ public static class SettingsStore
 		adg("ShoppingList.xml", xml);
 	}
 
-	public static string adh(int id)
+	public static string ReadShoppingItemList(int id)
 	{
 		return akz("ShoppingItems" + id + ".xml", string.Empty);
 	}

@@ -49,7 +49,7 @@ public class StoredListTests
 		ShoppingListDataSet.shoppingListBriefInfoRow list = StoredSummaries().ShoppingListBriefInfoData().Cast<ShoppingListDataSet.shoppingListBriefInfoRow>().Single();
 		Assert.Equal("Weekend", list.name);
 		Assert.Equal(3, list.itemCount);
-		Assert.Contains("Apples", SettingsStore.adh(list.id));
+		Assert.Contains("Apples", SettingsStore.ReadShoppingItemList(list.id));
 	}
 
 	[Fact]

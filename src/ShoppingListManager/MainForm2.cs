@@ -351,8 +351,8 @@ namespace ShoppingListManager {
                 	Application.DoEvents();
                     ShoppingListForm form = new ShoppingListForm();
                     // Same form as the shopping list button, switched into its other mode through
-                    // rx(true) before it is shown.
-                    form.rx(true);
+                    // SetStoredLists(true) before it is shown.
+                    form.SetStoredLists(true);
                 	Cursor.Current = Cursors.Default;
                     form.Owner = this;
                     form.ShowDialog();

@@ -9,9 +9,10 @@ using ShoppingListManager.ShoppingListService;
 
 namespace ShoppingListManager {
     /// <summary>
-    /// Lists shopping lists: the server's lists, or the stored list summaries after rx(true).
-    /// Choosing one (tap or Enter) opens it in MainForm4, online or offline. The server's lists are
-    /// kept among the stored summaries too, so that they open from the stored lists later.
+    /// Lists shopping lists: the server's lists, or the stored list summaries after
+    /// SetStoredLists(true). Choosing one (tap or Enter) opens it in MainForm4, online or offline.
+    /// The server's lists are kept among the stored summaries too, so that they open from the
+    /// stored lists later.
     /// </summary>
     public sealed class ShoppingListForm : Form {
         private readonly string layoutFile = Path.Combine(Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath), "ShoppingLists.xml");
@@ -36,7 +37,7 @@ namespace ShoppingListManager {
         /// <summary>
         /// true: the stored lists are shown.
         /// </summary>
-        public void rx(bool stored) {
+        public void SetStoredLists(bool stored) {
             storedLists = stored;
         }
 
