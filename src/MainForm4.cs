@@ -90,7 +90,7 @@ public sealed class MainForm4 : Form
     private MenuItem mi_Sync;
     private MenuItem mi_Selected;
     private MenuItem mi_Find;
-    private MenuItem mi_SortByName;
+    private MenuItem mi_AddItem;
     private Resco.Controls.OutlookControls.ImageButton mi_OK;
     private TextBox tb_Input;
     private InputPanel inputPanel_KeyboardComponent;
@@ -100,7 +100,7 @@ public sealed class MainForm4 : Form
         this.mi_Function = new System.Windows.Forms.MenuItem();
         this.mi_Sync = new System.Windows.Forms.MenuItem();
         this.mi_Selected = new System.Windows.Forms.MenuItem();
-        this.mi_SortByName = new System.Windows.Forms.MenuItem();
+        this.mi_AddItem = new System.Windows.Forms.MenuItem();
         this.mi_Find = new System.Windows.Forms.MenuItem();
         this.mi_Exit = new System.Windows.Forms.MenuItem();
         this.pb_ShoplistAppTopLeft = new System.Windows.Forms.PictureBox();
@@ -133,7 +133,7 @@ public sealed class MainForm4 : Form
         this.mi_Function.MenuItems.Add(this.mi_Sync);
         this.mi_Function.MenuItems.Add(this.mi_Selected);
         this.mi_Function.MenuItems.Add(this.mi_Find);
-        this.mi_Function.MenuItems.Add(this.mi_SortByName);
+        this.mi_Function.MenuItems.Add(this.mi_AddItem);
         this.mi_Function.Text = "Optionen";
         // 
         // mi_Sync
@@ -146,10 +146,10 @@ public sealed class MainForm4 : Form
         this.mi_Selected.Text = "Markierte artikel zeigen";
         this.mi_Selected.Click += new System.EventHandler(this.mi_Selected_Click);
         // 
-        // mi_SortByName
+        // mi_AddItem
         // 
-        this.mi_SortByName.Text = "Produktgruppiert anzeigen";
-        this.mi_SortByName.Click += new System.EventHandler(this.mi_SortByProduct_Click);
+        this.mi_AddItem.Text = "Produktgruppiert anzeigen";
+        this.mi_AddItem.Click += new System.EventHandler(this.mi_AddItem_Click);
         // 
         // mi_Find
         // 
@@ -344,7 +344,7 @@ public sealed class MainForm4 : Form
         this.Name = "Form1";
         this.Text = "Einkaufsliste";
         this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-        this.Load += new System.EventHandler(this.Form1_Load);
+        this.Load += new System.EventHandler(this.MainForm4_Load);
         ((System.ComponentModel.ISupportInitialize)(this.dataForm)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.mi_OK)).EndInit();
         this.ResumeLayout(false);
@@ -393,7 +393,7 @@ public sealed class MainForm4 : Form
         pb_ShoplistAppLeftTop.Image = ImageResources.BottomLeftCorner();
         pb_ShoplistAppRightMiddle.Image = this.CurrentAutoScaleDimensions.Height == 96 ? ImageResources.Save96() : ImageResources.Save120();
 
-        mi_SortByName.Text = LocalizedStrings.ResourceString13();
+        mi_AddItem.Text = LocalizedStrings.ResourceString13();
         mi_Exit.Text = LocalizedStrings.ResourceString01();
         mi_Sync.Text = LocalizedStrings.ResourceString14();
         mi_Selected.Text = LocalizedStrings.ResourceString17();
@@ -422,13 +422,13 @@ public sealed class MainForm4 : Form
     {
         if (itemsLoaded)
         {
-            RetrieveItemList();
-            Mi_Sync();
+            SaveShoppingItems();
+            UpdateShoppingListBriefInfo();
         }
         this.Close();
     }
 
-    private void Mi_Sync()
+    private void UpdateShoppingListBriefInfo()
     {
         ShoppingListDataSet shoppingListBriefInfoWithUnre = new ShoppingListDataSet();
         String cachedXml = SettingsStore.ReadShoppingList();
@@ -455,7 +455,7 @@ public sealed class MainForm4 : Form
         bool value = !(bool)row[columnName];
         row[columnName] = value;
         if (mi_Selected.Checked)
-            mi_SortByProduct_Click();
+            ShowSelectedItems();
 
     }
 
@@ -469,14 +469,14 @@ public sealed class MainForm4 : Form
         }
     }
 
-    private void mi_Selected_ShowSelectedItems()
+    private void ShowFoundItems()
     {
         if (tb_Input.Text != string.Empty)
             myList.DataSource = dataForm.ShoppingListData().Select("shoppingListName LIKE '%" + EscapeFilterValue(tb_Input.Text) + "%'");
         else
             myList.DataSource = dataForm.ShoppingListData();
     }
-    private void Form1_Load(object sender, EventArgs e)
+    private void MainForm4_Load(object sender, EventArgs e)
     {
         try
         {
@@ -501,7 +501,7 @@ public sealed class MainForm4 : Form
                         shoppingList = response.list;
                         foreach (jaxbShoppingListItem myListEntry in shoppingList.Items)
                             dataForm.ShoppingListData().AddShoppingItem(myListEntry.ItemName, myListEntry.Checked, string.Empty);
-                        RetrieveItemList();
+                        SaveShoppingItems();
                         itemsLoaded = true;
                         break;
                 }
@@ -525,7 +525,7 @@ public sealed class MainForm4 : Form
             Cursor.Current = Cursors.Default;
         }
     }
-    private void RetrieveItemList()
+    private void SaveShoppingItems()
     {
         SettingsStore.WriteShoppingItemList(dataForm.GetXml(), selectedListId);
     }
@@ -554,26 +554,26 @@ public sealed class MainForm4 : Form
         else
         {
             mi_Selected.Checked = true;
-            mi_SortByProduct_Click();
+            ShowSelectedItems();
         }
     }
 
-    private void mi_SortByProduct_Click()
+    private void ShowSelectedItems()
     {
             myList.DataSource = dataForm.ShoppingListData().Select("selected = 1");
     }
 
     private void mi_Find_Click(object sender, EventArgs e)
     {
-        if (mi_SortByName.Checked)
-            mi_SortByName.Checked = false;
+        if (mi_AddItem.Checked)
+            mi_AddItem.Checked = false;
 
         if (mi_Find.Checked)
         {
             tb_Input.Visible = false;
             mi_OK.Visible = false;
             tb_Input.Text = string.Empty;
-            mi_Selected_ShowSelectedItems();
+            ShowFoundItems();
             mi_Find.Checked = false;
             inputPanel_KeyboardComponent_EnabledChanged(this, null);
         }
@@ -582,22 +582,22 @@ public sealed class MainForm4 : Form
             tb_Input.Visible = true;
             mi_OK.Visible = true;
             tb_Input.Text = string.Empty;
-            mi_Selected_ShowSelectedItems();
+            ShowFoundItems();
             mi_Find.Checked = true;
             inputPanel_KeyboardComponent_EnabledChanged(this, null);
         }
     }
 
-    private void mi_SortByProduct_Click(object sender, EventArgs e)
+    private void mi_AddItem_Click(object sender, EventArgs e)
     {
         if (mi_Find.Checked)
             mi_Find.Checked = false;
-        if (mi_SortByName.Checked)
+        if (mi_AddItem.Checked)
         {
             tb_Input.Visible = false;
             mi_OK.Visible = false;
             tb_Input.Text = string.Empty;
-            mi_SortByName.Checked = false;
+            mi_AddItem.Checked = false;
             inputPanel_KeyboardComponent_EnabledChanged(this, null);
             tb_Input.Focus();
         }
@@ -606,7 +606,7 @@ public sealed class MainForm4 : Form
             tb_Input.Visible = true;
             mi_OK.Visible = true;
             tb_Input.Text = string.Empty;
-            mi_SortByName.Checked = true;
+            mi_AddItem.Checked = true;
             inputPanel_KeyboardComponent_EnabledChanged(this, null);
         }
     }
@@ -616,7 +616,7 @@ public sealed class MainForm4 : Form
         
         if (inputPanel_KeyboardComponent.Enabled)
         {
-            if (mi_Find.Checked || mi_SortByName.Checked)
+            if (mi_Find.Checked || mi_AddItem.Checked)
                 myList.Height = inputPanel_KeyboardComponent.VisibleDesktop.Height - tb_Input.Height - 35 * (int)size;
             else
                 myList.Height = inputPanel_KeyboardComponent.VisibleDesktop.Height - 30 * (int)size;
@@ -626,7 +626,7 @@ public sealed class MainForm4 : Form
         }
         else
         {
-            if (mi_Find.Checked || mi_SortByName.Checked)
+            if (mi_Find.Checked || mi_AddItem.Checked)
                 myList.Height = myListHeight - tb_Input.Height - 5 * (int)size;
             else
                 myList.Height = myListHeight;
@@ -642,19 +642,19 @@ public sealed class MainForm4 : Form
     private void tb_Input_TextChanged(object sender, EventArgs e)
     {
         if (mi_Find.Checked)
-            mi_Selected_ShowSelectedItems();
+            ShowFoundItems();
     }
 
     private void tb_Input_KeyPress(object sender, KeyPressEventArgs e)
     {
         if (e.KeyChar == (char)13)
         {
-            AddType();
+            AddItem();
             e.Handled = true;
         }       
     }
 
-    private void AddType()
+    private void AddItem()
     {
         if (tb_Input.Text != string.Empty)
         {
@@ -668,9 +668,9 @@ public sealed class MainForm4 : Form
 
     private void mi_OK_Click(object sender, EventArgs e)
     {
-        if (mi_SortByName.Checked)
+        if (mi_AddItem.Checked)
         {
-            AddType();
+            AddItem();
         }
         if (mi_Find.Checked)
         {

@@ -123,7 +123,7 @@ public class StoredListTests
 			Assert.Equal("Bread", grid.DataRows.Single()["shoppingListName"]);
 			FormDriver.Click(form, "mi_Find");
 			Assert.Equal(3, grid.DataRows.Count);
-			FormDriver.Click(form, "mi_SortByName");
+			FormDriver.Click(form, "mi_AddItem");
 			FormDriver.Type(input, "Eggs");
 			Assert.Equal(new[] { "MessageBox:ResourceString26" }, FormDriver.WithDialogs(() => FormDriver.Get<Button>(form, "mi_OK").PerformClick()));
 			Assert.Equal(4, grid.DataRows.Count);
@@ -147,7 +147,7 @@ public class StoredListTests
 		{
 			ShoppingItemGrid grid = FormDriver.Get<ShoppingItemGrid>(form, "myList");
 			FormDriver.Click(form, "mi_Selected");
-			FormDriver.Click(form, "mi_SortByName");
+			FormDriver.Click(form, "mi_AddItem");
 			FormDriver.Type(FormDriver.Get<TextBox>(form, "tb_Input"), "Eggs");
 			Assert.Empty(grid.DataRows);
 			FormDriver.Click(form, "mi_Selected");
