@@ -172,7 +172,7 @@ partial class MainForm3
 		this.imageButton.TextDefault = "";
 		this.imageButton.TextLocation = new System.Drawing.Point(-1, -1);
 		this.imageButton.VistaButtonInflate = new System.Drawing.Size(-4, -4);
-		this.imageButton.Click += new System.EventHandler(this.btnSave_Click);
+		this.imageButton.Click += new System.EventHandler(this.imageButton_Click);
 		// 
 		// sharedData
 		// 
@@ -228,7 +228,7 @@ partial class MainForm3
 		// 
 		// inputPanel
 		// 
-		this.inputPanel.EnabledChanged += new System.EventHandler(this.MainForm3_EnabledChanged);
+		this.inputPanel.EnabledChanged += new System.EventHandler(this.inputPanel_EnabledChanged);
 		// 
 		// tmpShoppingListData
 		// 

@@ -17,7 +17,7 @@ public sealed partial class MainForm3 : Form
         Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath) + "\\Data",
 		"phrases_en.xml");
 
-    private int itemVisibleCount = 0;
+    private int scaledItemViewHeight = 0;
 
 	public MainForm3()
 	{
@@ -46,7 +46,7 @@ public sealed partial class MainForm3 : Form
         }
 
         // Records the height after scaling, before the bounds are put back below.
-        this.itemVisibleCount = this.itemView.Height;
+        this.scaledItemViewHeight = this.itemView.Height;
         this.itemView.Bounds = bounds;
 
         string shoppingListXml = SettingsStore.ReadShoppingList();
@@ -111,7 +111,7 @@ public sealed partial class MainForm3 : Form
 			MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 	}
 
-	private void btnSave_Click(object Sender, EventArgs e)
+	private void imageButton_Click(object Sender, EventArgs e)
 	{
 		confirmName();
 	}
@@ -212,7 +212,7 @@ public sealed partial class MainForm3 : Form
         SettingsStore.WriteShoppingItemList(this.sharedData.GetXml(), shoppingListId);
 	}
 
-	private void MainForm3_EnabledChanged(object Sender, EventArgs e)
+	private void inputPanel_EnabledChanged(object Sender, EventArgs e)
 	{
 		SizeF currentAutoScale = this.CurrentAutoScaleDimensions;
 		// The cast binds before the division, so this is whole-number division. 96 and 120 DPI
