@@ -142,9 +142,7 @@ namespace ShoppingListManager {
             buttonListOption.Click += new System.EventHandler(buttonListOption_Click);
             buttonListOption.GotFocus += new System.EventHandler(Button_GotFocus);
             buttonListOption.LostFocus += new System.EventHandler(Button_LostFocus);
-            labelInfo.Anchor = ( (((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom)
-            | AnchorStyles.Left)
-            | AnchorStyles.Right)))));
+            labelInfo.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             labelInfo.ForeColor = Color.FromArgb(0, 31, 92);
             labelInfo.Location = new Point(12, 50);
             labelInfo.Name = StringTable.afs(1441699216);
@@ -171,46 +169,42 @@ namespace ShoppingListManager {
             buttonMore.Click += new System.EventHandler(buttonMore_Click);
             buttonMore.GotFocus += new System.EventHandler(Button_GotFocus);
             buttonMore.LostFocus += new System.EventHandler(Button_LostFocus);
-            pictureBottomRight.Anchor = ( (((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)))));
+            pictureBottomRight.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             pictureBottomRight.Location = new Point(230, 284);
             pictureBottomRight.Name = StringTable.afs(1441694823);
             pictureBottomRight.Size = new Size(10, 10);
             pictureBottomRight.SizeMode = PictureBoxSizeMode.StretchImage;
-            pictureBottomLeft.Anchor = ( (((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Left)))));
+            pictureBottomLeft.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             pictureBottomLeft.Location = new Point(0, 284);
             pictureBottomLeft.Name = StringTable.afs(1441694836);
             pictureBottomLeft.Size = new Size(10, 10);
             pictureBottomLeft.SizeMode = PictureBoxSizeMode.StretchImage;
-            pictureBottomLine.Anchor = ( (((AnchorStyles)((((AnchorStyles.Bottom | AnchorStyles.Left)
-            | AnchorStyles.Right))))));
+            pictureBottomLine.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             pictureBottomLine.BackColor = Color.FromArgb(101, 120, 156);
             pictureBottomLine.Location = new Point(10, 291);
             pictureBottomLine.Name = StringTable.afs(1441694789);
             pictureBottomLine.Size = new Size(220, 3);
-            pictureRightLine.Anchor = ( (((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom)
-            | AnchorStyles.Right))))));
+            pictureRightLine.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Right;
             pictureRightLine.BackColor = Color.FromArgb(101, 120, 156);
             pictureRightLine.Location = new Point(237, 50);
             pictureRightLine.Name = StringTable.afs(1441694803);
             pictureRightLine.Size = new Size(3, 234);
-            pictureLeftLine.Anchor = ( (((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom)
-            | AnchorStyles.Left))))));
+            pictureLeftLine.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
             pictureLeftLine.BackColor = Color.FromArgb(101, 120, 156);
             pictureLeftLine.Location = new Point(0, 50);
             pictureLeftLine.Name = StringTable.afs(1441694757);
             pictureLeftLine.Size = new Size(3, 234);
-            pictureTopLine.Anchor = ( (((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Left)
-            | AnchorStyles.Right))))));
+            pictureTopLine.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             pictureTopLine.BackColor = Color.FromArgb(101, 120, 156);
             pictureTopLine.Location = new Point(10, 40);
             pictureTopLine.Name = StringTable.afs(1441694774);
             pictureTopLine.Size = new Size(220, 3);
-            pictureLogo.Anchor = ( (((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)))));
+            pictureLogo.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             pictureLogo.Location = new Point(173, 0);
             pictureLogo.Name = StringTable.afs(1441694729);
             pictureLogo.Size = new Size(67, 40);
             pictureLogo.SizeMode = PictureBoxSizeMode.StretchImage;
-            pictureTopRight.Anchor = ( (((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)))));
+            pictureTopRight.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             pictureTopRight.Location = new Point(230, 40);
             pictureTopRight.Name = StringTable.afs(1441694746);
             pictureTopRight.Size = new Size(10, 10);
@@ -219,8 +213,7 @@ namespace ShoppingListManager {
             pictureTopLeft.Name = StringTable.afs(1441694955);
             pictureTopLeft.Size = new Size(10, 10);
             pictureTopLeft.SizeMode = PictureBoxSizeMode.StretchImage;
-            pictureTitle.Anchor = ( (((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Left)
-            | AnchorStyles.Right))))));
+            pictureTitle.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             pictureTitle.Location = new Point(0, 0);
             pictureTitle.Name = StringTable.afs(1441694968);
             pictureTitle.Size = new Size(173, 40);
