@@ -43,13 +43,13 @@ internal sealed class LabelSizer {
 		
 			switch(label.TextAlign)	{
 				case (ContentAlignment.TopLeft):
-					labelDrawFlags |= (int) 0;
+					labelDrawFlags |= 0;
 					break;
 				case (ContentAlignment.TopCenter):
-					labelDrawFlags |= (int)1;
+					labelDrawFlags |= 1;
 					break;
 				case (ContentAlignment.TopRight):
-					labelDrawFlags |=(int) 2;
+					labelDrawFlags |= 2;
 					break;
 			}
 			
