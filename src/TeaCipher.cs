@@ -187,20 +187,20 @@ public sealed class TeaCipher
 
 
         /*
-         * ToUInt32Block(string hex)
+         * ToUInt32Block(string block)
          * Method packs four characters into one uint
          *
-         * params:  hex - the string that needs to be converted
+         * params:  block - the four characters to be packed
          * returns: uint value
          */
-        public static uint ToUInt32Block(string hex)
+        public static uint ToUInt32Block(string block)
         {
             uint total;
 
-            total = (uint)hex[0];
-            total = total + ((uint)hex[1] << 8);
-            total = total + ((uint)hex[2] << 16);
-            total = total + ((uint)hex[3] << 24);
+            total = (uint)block[0];
+            total = total + ((uint)block[1] << 8);
+            total = total + ((uint)block[2] << 16);
+            total = total + ((uint)block[3] << 24);
             return (total);
         }
 
@@ -213,12 +213,12 @@ public sealed class TeaCipher
          */
         public static String ToByteString(uint b)
         {
-            StringBuilder hex = new StringBuilder();
-            hex.Append((char)(b & 0xff));
-            hex.Append((char)((b >> 8) & 0xff));
-            hex.Append((char)((b >> 16) & 0xff));
-            hex.Append((char)((b >> 24) & 0xff));
-            return hex.ToString();
+            StringBuilder chars = new StringBuilder();
+            chars.Append((char)(b & 0xff));
+            chars.Append((char)((b >> 8) & 0xff));
+            chars.Append((char)((b >> 16) & 0xff));
+            chars.Append((char)((b >> 24) & 0xff));
+            return chars.ToString();
         }
 
     }
